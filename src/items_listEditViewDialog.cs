@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ShopBuddy.NorthwindDataSetTableAdapters;
@@ -19,6 +20,11 @@ namespace ShopBuddy
 		items_listEditViewDialog(BindingSource bindingSource)
 		{
 			this.bindingSource = bindingSource;
+			// Under Mono, BindingSource.AddNew leaves Position where it was: the row it added is
+			// the one to edit.
+			for (int i = 0; i < bindingSource.Count; i++)
+				if (((DataRowView)bindingSource[i]).IsNew)
+					bindingSource.Position = i;
 			this.Text = "Edit Item";
 			AddFields(this, bindingSource, false);
 		}
