@@ -263,7 +263,7 @@ namespace ShopBuddy
 			else
 			{
 				int rowIndex = this.items_listDataGrid.CurrentRowIndex;
-				DataRow dr = northwindDataSet.Tables["items_list"].Rows[rowIndex];
+				DataRow dr = ((DataRowView)this.items_listBindingSource[rowIndex]).Row;
 				int item_id = (int)dr["ID"];
 				// Each add stores a quantity of 1 with incart 0. Adding the same item twice
 				// creates two separate detail rows.
@@ -293,7 +293,7 @@ namespace ShopBuddy
 		private void menuItem4_Click(object sender, EventArgs e)
 		{
 			int rowIndex = this.list_hdrDataGrid.CurrentRowIndex;
-			DataRow dr = northwindDataSet.Tables["list_hdr"].Rows[rowIndex];
+			DataRow dr = ((DataRowView)this.list_hdrBindingSource[rowIndex]).Row;
 
 			LIST_ID = (int)dr["list_id"];
 			LIST_NAME = dr["name"].ToString();
@@ -333,8 +333,13 @@ namespace ShopBuddy
 		private void menuItem5_Click(object sender, EventArgs e)
 		{
 			int rowIndex = this.list_hdrDataGrid.CurrentRowIndex;
-			DataRow dr = northwindDataSet.Tables["list_hdr"].Rows[rowIndex];
-			LIST_ID = (int)dr["list_id"];
+			DataRow dr = null;
+			// With no list row LIST_ID stays as it is, 0 after a delete, and the check below answers.
+			if (rowIndex >= 0 && rowIndex < this.list_hdrBindingSource.Count)
+			{
+				dr = ((DataRowView)this.list_hdrBindingSource[rowIndex]).Row;
+				LIST_ID = (int)dr["list_id"];
+			}
 
 			// The check runs before LIST_NAME is updated, so the label keeps the previous list
 			// name.
@@ -403,6 +408,9 @@ namespace ShopBuddy
 			catch (Exception)
 			{
 			}
+			// Mono's DataGrid keeps the column count of the first binding and fails to paint
+			// once key columns are removed; binding again shows only the columns left.
+			dataGrid1.DataSource = ds.Tables["list_dtl"];
 
 			dataGrid1.Refresh();
 			
@@ -411,7 +419,7 @@ namespace ShopBuddy
 		private void menuItem2_Click(object sender, EventArgs e)
 		{
 			int rowIndex = this.items_listDataGrid.CurrentRowIndex;
-			DataRow dr = northwindDataSet.Tables["items_list"].Rows[rowIndex];
+			DataRow dr = ((DataRowView)this.items_listBindingSource[rowIndex]).Row;
 			int item_id = (int)dr["ID"];
 
 			string sSQL = "DELETE FROM items_list where ID = @item_id";
@@ -438,7 +446,7 @@ namespace ShopBuddy
 		private void menuItem6_Click(object sender, EventArgs e)
 		{
 			int rowIndex = this.list_hdrDataGrid.CurrentRowIndex;
-			DataRow dr = northwindDataSet.Tables["list_hdr"].Rows[rowIndex];
+			DataRow dr = ((DataRowView)this.list_hdrBindingSource[rowIndex]).Row;
 			LIST_ID = (int)dr["list_id"];
 
 			string sSQL = "DELETE FROM list_hdr where list_id = @list_id";
@@ -854,7 +862,7 @@ namespace ShopBuddy
 			this.btnNewList.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
 			this.btnNewList.Location = new System.Drawing.Point(122, 36);
 			this.btnNewList.Name = "btnNewList";
-			this.btnNewList.Size = new System.Drawing.Size(107, 20);
+			this.btnNewList.Size = new System.Drawing.Size(107, 22);
 			this.btnNewList.TabIndex = 12;
 			this.btnNewList.Text = "Create New List";
 			this.btnNewList.Click += new System.EventHandler(this.btnNewList_Click);
@@ -893,7 +901,7 @@ namespace ShopBuddy
 			this.btnAllItems.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
 			this.btnAllItems.Location = new System.Drawing.Point(191, 49);
 			this.btnAllItems.Name = "btnAllItems";
-			this.btnAllItems.Size = new System.Drawing.Size(31, 20);
+			this.btnAllItems.Size = new System.Drawing.Size(31, 22);
 			this.btnAllItems.TabIndex = 5;
 			this.btnAllItems.Text = "All";
 			this.btnAllItems.Click += new System.EventHandler(this.btnAllItems_Click);
@@ -903,7 +911,7 @@ namespace ShopBuddy
 			this.btnNotInCart.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.None));
 			this.btnNotInCart.Location = new System.Drawing.Point(100, 49);
 			this.btnNotInCart.Name = "btnNotInCart";
-			this.btnNotInCart.Size = new System.Drawing.Size(85, 20);
+			this.btnNotInCart.Size = new System.Drawing.Size(85, 22);
 			this.btnNotInCart.TabIndex = 4;
 			this.btnNotInCart.Text = "Not in Cart";
 			this.btnNotInCart.Click += new System.EventHandler(this.btnNotInCart_Click);
@@ -913,7 +921,7 @@ namespace ShopBuddy
 			this.btnInCartItems.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left));
 			this.btnInCartItems.Location = new System.Drawing.Point(7, 49);
 			this.btnInCartItems.Name = "btnInCartItems";
-			this.btnInCartItems.Size = new System.Drawing.Size(90, 20);
+			this.btnInCartItems.Size = new System.Drawing.Size(90, 22);
 			this.btnInCartItems.TabIndex = 3;
 			this.btnInCartItems.Text = "In Cart Items";
 			this.btnInCartItems.Click += new System.EventHandler(this.btnInCartItems_Click);
@@ -1020,7 +1028,7 @@ namespace ShopBuddy
 			// 
 			this.button1.Location = new System.Drawing.Point(7, 214);
 			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(115, 20);
+			this.button1.Size = new System.Drawing.Size(115, 22);
 			this.button1.TabIndex = 2;
 			this.button1.Text = "Add New Item";
 			this.button1.Click += new System.EventHandler(this.newMenuItemMenuItem_Click);

@@ -39,9 +39,68 @@ namespace ShopBuddy.Tests
 			return form;
 		}
 
+		/// <summary>
+		/// Does act and answers the dialog or message box that it opens: hands it to answer, then
+		/// closes it, as a user would. Returns the dialog, or null when none opened.
+		/// </summary>
+		public static Form Answer(Action act, Action<Form> answer = null)
+		{
+			Form seen = null;
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+				if (!top.Modal)
+					return;
+				timer.Stop();
+				seen = top;
+				if (answer != null)
+					answer(top);
+				top.Close();
+			};
+			timer.Start();
+			act();
+			timer.Stop();
+			timer.Dispose();
+			return seen;
+		}
+
+		/// <summary>The text of the message box that act shows, or null when it shows none.</summary>
+		public static string Message(Action act)
+		{
+			Form box = Answer(act);
+			return box == null ? null : (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+		}
+
 		public static T Field<T>(mainForm form, string name)
 		{
 			return (T)typeof(mainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		/// <summary>Clicks a menu item, or a button on the page that holds it.</summary>
+		public static void Click(mainForm form, string name)
+		{
+			object item = Field<object>(form, name);
+			Button button = item as Button;
+			if (button == null)
+			{
+				((MenuItem)item).PerformClick();
+			}
+			else
+			{
+				Control page = button.Parent;
+				while (!(page is TabPage))
+					page = page.Parent;
+				Field<TabControl>(form, "tabControl1").SelectedTab = (TabPage)page;
+				button.PerformClick();
+			}
+			Application.DoEvents();
+		}
+
+		public static int Number(string sql, params object[] values)
+		{
+			return Convert.ToInt32(Execute(sql, values));
 		}
 
 		/// <summary>Rows a grid shows, through its binding.</summary>
