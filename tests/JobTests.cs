@@ -1,30 +1,184 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace ShopBuddy.Tests
 {
-	public class JobTests
+	/// <summary>
+	/// One test for each job in JOBS.md. The lists are Weekend (Milk in the cart, Bread not) and
+	/// Party (Apples); the catalogue holds Milk, Apples and Bread.
+	/// </summary>
+	public class JobTests : IDisposable
 	{
+		readonly mainForm form;
+
 		public JobTests()
 		{
 			Shop.FreshDatabase();
+			Shop.Execute("INSERT INTO list_hdr(name,create_dt) VALUES (@p0,@p1),(@p2,@p3)", "Weekend", "1/1/2026", "Party", "2/1/2026");
+			Shop.Execute("INSERT INTO items_list(name,cat,price) VALUES (@p0,@p1,@p2),(@p3,@p4,@p5),(@p6,@p7,@p8)",
+				"Milk", "Dairy", 1.25m, "Apples", "Fruit", 2.5m, "Bread", "Bakery", 0.99m);
+			Shop.Execute("INSERT INTO list_dtl(list_id,item_id,qty,incart) VALUES (1,1,1,1),(1,3,1,0),(2,2,1,0)");
+			form = Shop.Start();
+		}
+
+		public void Dispose()
+		{
+			form.Close();
+			form.Dispose();
+		}
+
+		DataGrid Grid(string name)
+		{
+			return Shop.Field<DataGrid>(form, name);
 		}
 
 		[Fact]
 		public void Job1_Start_shows_the_three_pages_and_fills_both_grids()
 		{
-			Shop.Execute("INSERT INTO list_hdr(name,create_dt) VALUES (@p0,@p1)", "Weekend", "1/1/2026");
-			Shop.Execute("INSERT INTO items_list(name,cat) VALUES (@p0,@p1),(@p2,@p3)", "Milk", "Dairy", "Apples", "Fruit");
-			using (mainForm form = Shop.Start())
-			{
-				TabControl tabs = Shop.Field<TabControl>(form, "tabControl1");
-				Assert.Equal(new[] { "Shop Lists", "Current List", "Master Items List" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
-				Assert.Equal(1, Shop.Rows(form, "list_hdrDataGrid"));
-				Assert.Equal("Weekend", Shop.Field<DataGrid>(form, "list_hdrDataGrid")[0, 1]);
-				Assert.Equal(2, Shop.Rows(form, "items_listDataGrid"));
-				form.Close();
-			}
+			TabControl tabs = Shop.Field<TabControl>(form, "tabControl1");
+			Assert.Equal(new[] { "Shop Lists", "Current List", "Master Items List" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+			Assert.Equal(2, Shop.Rows(form, "list_hdrDataGrid"));
+			Assert.Equal("Party", Grid("list_hdrDataGrid")[1, 1]);
+			Assert.Equal(3, Shop.Rows(form, "items_listDataGrid"));
+		}
+
+		[Fact]
+		public void Job2_Create_a_list_stores_it_and_shows_it()
+		{
+			Shop.Field<TextBox>(form, "txtListName").Text = "Groceries";
+			Shop.Click(form, "btnNewList");
+			Assert.Equal("Groceries", Shop.Execute("SELECT name FROM list_hdr WHERE list_id = 3"));
+			Assert.NotEqual("", Shop.Execute("SELECT create_dt FROM list_hdr WHERE list_id = 3"));
+			Assert.Equal("Groceries", Grid("list_hdrDataGrid")[2, 1]);
+		}
+
+		[Fact]
+		public void Job3_Choose_a_list_to_fill_opens_the_catalogue_for_it()
+		{
+			Shop.Pick(form, "list_hdrDataGrid", 1);
+			Shop.Click(form, "menuItem4");
+			Assert.Equal(2, Shop.Field<TabControl>(form, "tabControl1").SelectedIndex);
+			Assert.Equal("Active List: Party", Shop.Field<Label>(form, "lblActiveList").Text);
+		}
+
+		[Fact]
+		public void Job4_Add_an_item_puts_it_on_the_active_list_not_in_the_cart()
+		{
+			Shop.Pick(form, "list_hdrDataGrid", 1);
+			Shop.Click(form, "menuItem4");
+			Shop.Pick(form, "items_listDataGrid", 2);
+			Shop.Click(form, "addToList");
+			Assert.Equal(1, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = 2 AND item_id = 3 AND qty = 1 AND incart = 0"));
+		}
+
+		[Fact]
+		public void Job5_View_a_list_shows_its_items_by_name_and_qty()
+		{
+			Shop.Click(form, "menuItem5");
+			Assert.Equal(1, Shop.Field<TabControl>(form, "tabControl1").SelectedIndex);
+			Assert.Equal("Current List: Weekend", Shop.Field<Label>(form, "lblCurrentList").Text);
+			DataGrid items = Grid("dataGrid1");
+			Assert.Equal(2, Shop.Rows(form, "dataGrid1"));
+			Assert.Equal(new[] { "Milk", "Bread" }, new[] { items[0, 0], items[1, 0] });
+			Assert.Equal(new[] { "name", "qty" }, items.TableStyles["list_dtl"].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName));
+		}
+
+		[Fact]
+		public void Job6_Filter_the_list_by_cart()
+		{
+			Shop.Click(form, "btnInCartItems");
+			Assert.Equal(1, Shop.Rows(form, "dataGrid1"));
+			Assert.Equal("Milk", Grid("dataGrid1")[0, 0]);
+			Shop.Click(form, "btnNotInCart");
+			Assert.Equal(1, Shop.Rows(form, "dataGrid1"));
+			Assert.Equal("Bread", Grid("dataGrid1")[0, 0]);
+			Shop.Click(form, "btnAllItems");
+			Assert.Equal(2, Shop.Rows(form, "dataGrid1"));
+		}
+
+		[Fact]
+		public void Job7_Got_it_puts_the_chosen_item_in_the_cart()
+		{
+			Shop.Click(form, "menuItem5");
+			Shop.Pick(form, "dataGrid1", 1);
+			Shop.Click(form, "menuItem9");
+			Assert.Equal(1, Shop.Number("SELECT incart FROM list_dtl WHERE list_id = 1 AND item_id = 3"));
+		}
+
+		[Fact]
+		public void Job8_Remove_from_the_list_deletes_the_chosen_item()
+		{
+			Shop.Click(form, "menuItem5");
+			Shop.Pick(form, "dataGrid1", 1);
+			Shop.Click(form, "menuItem10");
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE item_id = 3"));
+			Assert.Equal(1, Shop.Rows(form, "dataGrid1"));
+			Assert.Equal("Milk", Grid("dataGrid1")[0, 0]);
+		}
+
+		[Fact]
+		public void Job9_Delete_a_list_deletes_it_with_its_items()
+		{
+			Shop.Pick(form, "list_hdrDataGrid", 0);
+			Shop.Click(form, "menuItem6");
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_hdr WHERE list_id = 1"));
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = 1"));
+			Assert.Equal(1, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = 2"));
+			Assert.Equal(1, Shop.Rows(form, "list_hdrDataGrid"));
+			Assert.Equal("Party", Grid("list_hdrDataGrid")[0, 1]);
+		}
+
+		[Fact]
+		public void Job10_Display_this_item_shows_the_chosen_items_fields()
+		{
+			Shop.Pick(form, "items_listDataGrid", 1);
+			string[] shown = null;
+			Shop.Answer(() => Shop.Click(form, "menuItem1"), dialog => shown = dialog.Controls.OfType<TextBox>().Select(t => t.Text).ToArray());
+			Assert.Equal(new[] { "Apples", "Fruit", "", "", "2.5", "", "" }, shown);
+		}
+
+		[Fact]
+		public void Job11_Add_a_catalogue_item_shows_it_at_once_and_stores_it_with_grid_edits_on_closing()
+		{
+			Shop.Answer(() => Shop.Click(form, "button1"), dialog => dialog.Controls.OfType<TextBox>().First().Text = "Eggs");
+			Assert.Equal(4, Shop.Rows(form, "items_listDataGrid"));
+			Assert.Equal("Eggs", Grid("items_listDataGrid")[3, 1]);
+			Shop.Pick(form, "items_listDataGrid", 0)[0, 1] = "Oat milk";
+			Shop.Pick(form, "items_listDataGrid", 1);
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs"));
+			form.Close();
+			Assert.Equal(1, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs"));
+			Assert.Equal("Oat milk", Shop.Execute("SELECT name FROM items_list WHERE ID = 1"));
+		}
+
+		[Fact]
+		public void Job12_Delete_a_catalogue_item()
+		{
+			Shop.Pick(form, "items_listDataGrid", 0);
+			Shop.Click(form, "menuItem2");
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Milk"));
+			Assert.Equal(2, Shop.Rows(form, "items_listDataGrid"));
+		}
+
+		[Fact]
+		public void Job13_Sort_the_catalogue_and_the_same_key_again_sorts_descending()
+		{
+			ComboBox sortBy = Shop.Field<ComboBox>(form, "comboBox1");
+			sortBy.SelectedItem = "price";
+			Assert.Equal("Bread", Grid("items_listDataGrid")[0, 1]);
+			// Picking the same entry again in the drop-down raises the event once more.
+			typeof(ListControl).GetMethod("OnSelectedValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sortBy, new object[] { EventArgs.Empty });
+			Assert.Equal("Apples", Grid("items_listDataGrid")[0, 1]);
+		}
+
+		[Fact]
+		public void Job14_Support_and_About()
+		{
+			Assert.Equal("Visit http://www.shoplist-apps.example/apps", Shop.Message(() => Shop.Click(form, "menuItem13")));
+			Assert.EndsWith("The current version is: 0.9", Shop.Message(() => Shop.Click(form, "menuItem14")));
 		}
 	}
 }

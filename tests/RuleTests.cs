@@ -34,6 +34,19 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
+		public void Actions_without_their_list_or_row_answer_with_a_message()
+		{
+			using (mainForm form = Shop.Start())
+			{
+				Assert.Equal("First choose shopping list", Shop.Message(() => Shop.Click(form, "addToList")));
+				Assert.Equal("Select item which you added to cart", Shop.Message(() => Shop.Click(form, "menuItem9")));
+				Assert.Equal("Select a Item to delete", Shop.Message(() => Shop.Click(form, "menuItem10")));
+				Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl"));
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void Deleting_the_last_list_asks_for_a_list_and_keeps_running()
 		{
 			Shop.Execute("INSERT INTO list_hdr(name,create_dt) VALUES (@p0,@p1)", "Weekend", "1/1/2026");

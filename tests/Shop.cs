@@ -89,12 +89,26 @@ namespace ShopBuddy.Tests
 			}
 			else
 			{
-				Control page = button.Parent;
-				while (!(page is TabPage))
-					page = page.Parent;
-				Field<TabControl>(form, "tabControl1").SelectedTab = (TabPage)page;
+				ShowPage(form, button);
 				button.PerformClick();
 			}
+			Application.DoEvents();
+		}
+
+		/// <summary>Chooses a row of a grid on its page, as a click on the row does.</summary>
+		public static DataGrid Pick(mainForm form, string grid, int row)
+		{
+			DataGrid dataGrid = Field<DataGrid>(form, grid);
+			ShowPage(form, dataGrid);
+			dataGrid.CurrentRowIndex = row;
+			return dataGrid;
+		}
+
+		static void ShowPage(mainForm form, Control control)
+		{
+			while (!(control is TabPage))
+				control = control.Parent;
+			Field<TabControl>(form, "tabControl1").SelectedTab = (TabPage)control;
 			Application.DoEvents();
 		}
 
