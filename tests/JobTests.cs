@@ -20,7 +20,7 @@ namespace ShopBuddy.Tests
 			Shop.Execute("INSERT INTO list_hdr(name,create_dt) VALUES (@p0,@p1),(@p2,@p3)", "Weekend", "1/1/2026", "Party", "2/1/2026");
 			Shop.Execute("INSERT INTO items_list(name,cat,price) VALUES (@p0,@p1,@p2),(@p3,@p4,@p5),(@p6,@p7,@p8)",
 				"Milk", "Dairy", 1.25m, "Apples", "Fruit", 2.5m, "Bread", "Bakery", 0.99m);
-			Shop.Execute("INSERT INTO list_dtl(list_id,item_id,qty,incart) VALUES (1,1,1,1),(1,3,1,0),(2,2,1,0)");
+			Shop.Execute("INSERT INTO list_dtl(list_id,item_id,qty,incart) VALUES (@p0,@p1,1,@p2),(@p3,@p4,1,@p5),(@p6,@p7,1,@p8)", 1, 1, 1, 1, 3, 0, 2, 2, 0);
 			form = Shop.Start();
 		}
 
@@ -50,8 +50,8 @@ namespace ShopBuddy.Tests
 		{
 			Shop.Field<TextBox>(form, "txtListName").Text = "Groceries";
 			Shop.Click(form, "btnNewList");
-			Assert.Equal("Groceries", Shop.Execute("SELECT name FROM list_hdr WHERE list_id = 3"));
-			Assert.NotEqual("", Shop.Execute("SELECT create_dt FROM list_hdr WHERE list_id = 3"));
+			Assert.Equal("Groceries", Shop.Execute("SELECT name FROM list_hdr WHERE list_id = @p0", 3));
+			Assert.NotEqual("", Shop.Execute("SELECT create_dt FROM list_hdr WHERE list_id = @p0", 3));
 			Assert.Equal("Groceries", Grid("list_hdrDataGrid")[2, 1]);
 		}
 
@@ -71,7 +71,7 @@ namespace ShopBuddy.Tests
 			Shop.Click(form, "menuItem4");
 			Shop.Pick(form, "items_listDataGrid", 2);
 			Shop.Click(form, "addToList");
-			Assert.Equal(1, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = 2 AND item_id = 3 AND qty = 1 AND incart = 0"));
+			Assert.Equal(1, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = @p0 AND item_id = @p1 AND qty = @p2 AND incart = @p3", 2, 3, 1, 0));
 		}
 
 		[Fact]
@@ -105,7 +105,7 @@ namespace ShopBuddy.Tests
 			Shop.Click(form, "menuItem5");
 			Shop.Pick(form, "dataGrid1", 1);
 			Shop.Click(form, "menuItem9");
-			Assert.Equal(1, Shop.Number("SELECT incart FROM list_dtl WHERE list_id = 1 AND item_id = 3"));
+			Assert.Equal(1, Shop.Number("SELECT incart FROM list_dtl WHERE list_id = @p0 AND item_id = @p1", 1, 3));
 		}
 
 		[Fact]
@@ -114,7 +114,7 @@ namespace ShopBuddy.Tests
 			Shop.Click(form, "menuItem5");
 			Shop.Pick(form, "dataGrid1", 1);
 			Shop.Click(form, "menuItem10");
-			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE item_id = 3"));
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE item_id = @p0", 3));
 			Assert.Equal(1, Shop.Rows(form, "dataGrid1"));
 			Assert.Equal("Milk", Grid("dataGrid1")[0, 0]);
 		}
@@ -124,9 +124,9 @@ namespace ShopBuddy.Tests
 		{
 			Shop.Pick(form, "list_hdrDataGrid", 0);
 			Shop.Click(form, "menuItem6");
-			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_hdr WHERE list_id = 1"));
-			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = 1"));
-			Assert.Equal(1, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = 2"));
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_hdr WHERE list_id = @p0", 1));
+			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = @p0", 1));
+			Assert.Equal(1, Shop.Number("SELECT count(*) FROM list_dtl WHERE list_id = @p0", 2));
 			Assert.Equal(1, Shop.Rows(form, "list_hdrDataGrid"));
 			Assert.Equal("Party", Grid("list_hdrDataGrid")[0, 1]);
 		}
@@ -151,7 +151,7 @@ namespace ShopBuddy.Tests
 			Assert.Equal(0, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs"));
 			form.Close();
 			Assert.Equal(1, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs"));
-			Assert.Equal("Oat milk", Shop.Execute("SELECT name FROM items_list WHERE ID = 1"));
+			Assert.Equal("Oat milk", Shop.Execute("SELECT name FROM items_list WHERE ID = @p0", 1));
 		}
 
 		[Fact]
