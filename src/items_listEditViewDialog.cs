@@ -9,7 +9,8 @@ namespace ShopBuddy
 {
 	/// <summary>
 	/// Edits the current row of the catalogue's binding source. Closing the dialog commits the
-	/// edit to the binding source only; mainForm_Closing writes it to the database.
+	/// edit to the binding source only; mainForm writes it to the database on closing or before it
+	/// refills the catalogue.
 	/// </summary>
 	public class items_listEditViewDialog : Form
 	{

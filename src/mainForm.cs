@@ -103,7 +103,7 @@ namespace ShopBuddy
 
 		/// <summary>
 		/// Writes edits made through the item dialogs back to the database. Rows added with AddNew
-		/// are only stored here.
+		/// are stored here, or before a handler refills the catalogue.
 		/// </summary>
 		private void mainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -429,6 +429,10 @@ namespace ShopBuddy
 			try
 			{
 				int deleted = acmd.ExecuteNonQuery();
+				// The row leaves the data set too, then the items added or edited in memory are
+				// written, so the refill keeps them.
+				this.northwindDataSet.items_list.Rows.Remove(dr);
+				this.items_listTableAdapter.Update(this.northwindDataSet);
 				// The catalogue is refilled only after a delete that succeeded.
 				this.items_listTableAdapter.Fill(this.northwindDataSet.items_list);
 			}
@@ -505,6 +509,7 @@ namespace ShopBuddy
 			try
 			{
 				int deleted = acmd.ExecuteNonQuery();
+				this.items_listTableAdapter.Update(this.northwindDataSet);
 				this.items_listTableAdapter.Fill(this.northwindDataSet.items_list);
 			}
 			catch (Exception excp)
@@ -559,6 +564,7 @@ namespace ShopBuddy
 				try
 				{
 					int deleted = acmd.ExecuteNonQuery();
+					this.items_listTableAdapter.Update(this.northwindDataSet);
 					this.items_listTableAdapter.Fill(this.northwindDataSet.items_list);
 				}
 				catch (Exception excp)
@@ -646,6 +652,10 @@ namespace ShopBuddy
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && cnSQL_CE != null)
+			{
+				cnSQL_CE.Close();
 			}
 			base.Dispose(disposing);
 		}

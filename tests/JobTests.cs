@@ -35,6 +35,19 @@ namespace ShopBuddy.Tests
 			return Shop.Field<DataGrid>(form, name);
 		}
 
+		/// <summary>Adds Eggs to the catalogue through the Add New Item dialog.</summary>
+		void AddEggs()
+		{
+			Shop.Answer(() => Shop.Click(form, "button1"), dialog => dialog.Controls.OfType<TextBox>().First().Text = "Eggs");
+		}
+
+		/// <summary>Closes the window and counts the Eggs in items_list.</summary>
+		int EggsStoredOnClosing()
+		{
+			form.Close();
+			return Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs");
+		}
+
 		[Fact]
 		public void Job1_Start_shows_the_three_pages_and_fills_both_grids()
 		{
@@ -102,21 +115,25 @@ namespace ShopBuddy.Tests
 		[Fact]
 		public void Job7_Got_it_puts_the_chosen_item_in_the_cart()
 		{
+			AddEggs();
 			Shop.Click(form, "menuItem5");
 			Shop.Pick(form, "dataGrid1", 1);
 			Shop.Click(form, "menuItem9");
 			Assert.Equal(1, Shop.Number("SELECT incart FROM list_dtl WHERE list_id = @p0 AND item_id = @p1", 1, 3));
+			Assert.Equal(1, EggsStoredOnClosing());
 		}
 
 		[Fact]
 		public void Job8_Remove_from_the_list_deletes_the_chosen_item()
 		{
+			AddEggs();
 			Shop.Click(form, "menuItem5");
 			Shop.Pick(form, "dataGrid1", 1);
 			Shop.Click(form, "menuItem10");
 			Assert.Equal(0, Shop.Number("SELECT count(*) FROM list_dtl WHERE item_id = @p0", 3));
 			Assert.Equal(1, Shop.Rows(form, "dataGrid1"));
 			Assert.Equal("Milk", Grid("dataGrid1")[0, 0]);
+			Assert.Equal(1, EggsStoredOnClosing());
 		}
 
 		[Fact]
@@ -143,24 +160,25 @@ namespace ShopBuddy.Tests
 		[Fact]
 		public void Job11_Add_a_catalogue_item_shows_it_at_once_and_stores_it_with_grid_edits_on_closing()
 		{
-			Shop.Answer(() => Shop.Click(form, "button1"), dialog => dialog.Controls.OfType<TextBox>().First().Text = "Eggs");
+			AddEggs();
 			Assert.Equal(4, Shop.Rows(form, "items_listDataGrid"));
 			Assert.Equal("Eggs", Grid("items_listDataGrid")[3, 1]);
 			Shop.Pick(form, "items_listDataGrid", 0)[0, 1] = "Oat milk";
 			Shop.Pick(form, "items_listDataGrid", 1);
 			Assert.Equal(0, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs"));
-			form.Close();
-			Assert.Equal(1, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Eggs"));
+			Assert.Equal(1, EggsStoredOnClosing());
 			Assert.Equal("Oat milk", Shop.Execute("SELECT name FROM items_list WHERE ID = @p0", 1));
 		}
 
 		[Fact]
 		public void Job12_Delete_a_catalogue_item()
 		{
+			AddEggs();
 			Shop.Pick(form, "items_listDataGrid", 0);
 			Shop.Click(form, "menuItem2");
 			Assert.Equal(0, Shop.Number("SELECT count(*) FROM items_list WHERE name = @p0", "Milk"));
-			Assert.Equal(2, Shop.Rows(form, "items_listDataGrid"));
+			Assert.Equal(3, Shop.Rows(form, "items_listDataGrid"));
+			Assert.Equal(1, EggsStoredOnClosing());
 		}
 
 		[Fact]
