@@ -35,7 +35,7 @@ namespace ShopBuddy
 		int SHOW_RECORDS = 3;
 
 		SqlCeDataAdapter sd = null;
-		string VERISON_NR = "0.9";
+		string VERSION_NR = "0.9";
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -634,7 +634,7 @@ namespace ShopBuddy
 
 		private void menuItem14_Click(object sender, EventArgs e)
 		{
-			MessageBox.Show("ShopBuddy is a simple and easy to use shopping list app.The current version is: " + VERISON_NR);
+			MessageBox.Show("ShopBuddy is a simple and easy to use shopping list app.The current version is: " + VERSION_NR);
 			
 		}
 		#endregion
