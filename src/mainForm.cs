@@ -275,10 +275,9 @@ namespace ShopBuddy
 				acmd.Parameters.Add(new SqlCeParameter("@list_id", LIST_ID));
 				acmd.Parameters.Add(new SqlCeParameter("@item_id", item_id));
 				acmd.Parameters.Add(new SqlCeParameter("@qty", qty));
-				int inserted = 0;
 				try
 				{
-					inserted = acmd.ExecuteNonQuery();
+					acmd.ExecuteNonQuery();
 				}
 				catch (Exception excp)
 				{
@@ -428,7 +427,7 @@ namespace ShopBuddy
 			
 			try
 			{
-				int deleted = acmd.ExecuteNonQuery();
+				acmd.ExecuteNonQuery();
 				// The row leaves the data set too, then the items added or edited in memory are
 				// written, so the refill keeps them.
 				this.northwindDataSet.items_list.Rows.Remove(dr);
@@ -465,8 +464,8 @@ namespace ShopBuddy
 			{
 				// The header is removed before its detail rows. If the second delete fails, the
 				// message is shown and the list_dtl rows stay behind.
-				int deleted = acmd.ExecuteNonQuery();
-				int deleted1=acmd1.ExecuteNonQuery();
+				acmd.ExecuteNonQuery();
+				acmd1.ExecuteNonQuery();
 				this.list_hdrTableAdapter.Fill(this.northwindDataSet.list_hdr);
 			}
 			catch (Exception excp)
@@ -508,7 +507,7 @@ namespace ShopBuddy
 
 			try
 			{
-				int deleted = acmd.ExecuteNonQuery();
+				acmd.ExecuteNonQuery();
 				this.items_listTableAdapter.Update(this.northwindDataSet);
 				this.items_listTableAdapter.Fill(this.northwindDataSet.items_list);
 			}
@@ -563,7 +562,7 @@ namespace ShopBuddy
 
 				try
 				{
-					int deleted = acmd.ExecuteNonQuery();
+					acmd.ExecuteNonQuery();
 					this.items_listTableAdapter.Update(this.northwindDataSet);
 					this.items_listTableAdapter.Fill(this.northwindDataSet.items_list);
 				}
