@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Windows.Forms;
 
 namespace ShopBuddy
 {
