@@ -7,14 +7,14 @@ using Xunit;
 namespace ShopBuddy.Tests
 {
 	/// <summary>
-	/// One test for each job in JOBS.md. The lists are Weekend (Milk in the cart, Bread not) and
+	/// What a user does in the main window. The lists are Weekend (Milk in the cart, Bread not) and
 	/// Party (Apples); the catalogue holds Milk, Apples and Bread.
 	/// </summary>
-	public class JobTests : IDisposable
+	public class MainFormTests : IDisposable
 	{
 		readonly mainForm form;
 
-		public JobTests()
+		public MainFormTests()
 		{
 			Shop.FreshDatabase();
 			Shop.Execute("INSERT INTO list_hdr(name,create_dt) VALUES (@p0,@p1),(@p2,@p3)", "Weekend", "1/1/2026", "Party", "2/1/2026");
@@ -49,7 +49,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job1_Start_shows_the_three_pages_and_fills_both_grids()
+		public void Start_shows_the_three_pages_and_fills_both_grids()
 		{
 			TabControl tabs = Shop.Field<TabControl>(form, "tabControl1");
 			Assert.Equal(new[] { "Shop Lists", "Current List", "Master Items List" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
@@ -59,7 +59,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job2_Create_a_list_stores_it_and_shows_it()
+		public void Create_a_list_stores_it_and_shows_it()
 		{
 			Shop.Field<TextBox>(form, "txtListName").Text = "Groceries";
 			Shop.Click(form, "btnNewList");
@@ -69,7 +69,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job3_Choose_a_list_to_fill_opens_the_catalogue_for_it()
+		public void Choose_a_list_to_fill_opens_the_catalogue_for_it()
 		{
 			Shop.Pick(form, "list_hdrDataGrid", 1);
 			Shop.Click(form, "menuItem4");
@@ -78,7 +78,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job4_Add_an_item_puts_it_on_the_active_list_not_in_the_cart()
+		public void Add_an_item_puts_it_on_the_active_list_not_in_the_cart()
 		{
 			Shop.Pick(form, "list_hdrDataGrid", 1);
 			Shop.Click(form, "menuItem4");
@@ -88,7 +88,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job5_View_a_list_shows_its_items_by_name_and_qty()
+		public void View_a_list_shows_its_items_by_name_and_qty()
 		{
 			Shop.Click(form, "menuItem5");
 			Assert.Equal(1, Shop.Field<TabControl>(form, "tabControl1").SelectedIndex);
@@ -100,7 +100,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job6_Filter_the_list_by_cart()
+		public void Filter_the_list_by_cart()
 		{
 			Shop.Click(form, "btnInCartItems");
 			Assert.Equal(1, Shop.Rows(form, "dataGrid1"));
@@ -113,7 +113,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job7_Got_it_puts_the_chosen_item_in_the_cart()
+		public void Got_it_puts_the_chosen_item_in_the_cart()
 		{
 			AddEggs();
 			Shop.Click(form, "menuItem5");
@@ -124,7 +124,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job8_Remove_from_the_list_deletes_the_chosen_item()
+		public void Remove_from_the_list_deletes_the_chosen_item()
 		{
 			AddEggs();
 			Shop.Click(form, "menuItem5");
@@ -137,7 +137,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job9_Delete_a_list_deletes_it_with_its_items()
+		public void Delete_a_list_deletes_it_with_its_items()
 		{
 			Shop.Pick(form, "list_hdrDataGrid", 0);
 			Shop.Click(form, "menuItem6");
@@ -149,7 +149,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job10_Display_this_item_shows_the_chosen_items_fields()
+		public void Display_this_item_shows_the_chosen_items_fields()
 		{
 			Shop.Pick(form, "items_listDataGrid", 1);
 			string[] shown = null;
@@ -158,7 +158,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job11_Add_a_catalogue_item_shows_it_at_once_and_stores_it_with_grid_edits_on_closing()
+		public void Add_a_catalogue_item_shows_it_at_once_and_stores_it_with_grid_edits_on_closing()
 		{
 			AddEggs();
 			Assert.Equal(4, Shop.Rows(form, "items_listDataGrid"));
@@ -171,7 +171,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job12_Delete_a_catalogue_item()
+		public void Delete_a_catalogue_item()
 		{
 			AddEggs();
 			Shop.Pick(form, "items_listDataGrid", 0);
@@ -182,7 +182,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job13_Sort_the_catalogue_and_the_same_key_again_sorts_descending()
+		public void Sort_the_catalogue_and_the_same_key_again_sorts_descending()
 		{
 			ComboBox sortBy = Shop.Field<ComboBox>(form, "comboBox1");
 			sortBy.SelectedItem = "price";
@@ -193,7 +193,7 @@ namespace ShopBuddy.Tests
 		}
 
 		[Fact]
-		public void Job14_Support_and_About()
+		public void Support_and_About()
 		{
 			Assert.Equal("Visit http://www.shoplist-apps.example/apps", Shop.Message(() => Shop.Click(form, "menuItem13")));
 			Assert.EndsWith("The current version is: 0.9", Shop.Message(() => Shop.Click(form, "menuItem14")));
